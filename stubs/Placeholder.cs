@@ -1,0 +1,2 @@
+namespace Stubs;
+internal static class Placeholder { }

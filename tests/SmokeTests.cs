@@ -1,0 +1,7 @@
+using Xunit;
+namespace IxnoNia.Tests;
+public class SmokeTests
+{
+    [Fact]
+    public void Runs() => Assert.True(true);
+}
