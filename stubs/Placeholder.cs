@@ -1,2 +1,0 @@
-namespace Stubs;
-internal static class Placeholder { }
