@@ -41,10 +41,10 @@ namespace IxnoNia
 				}
 				else
 				{
-					pictureBoxF1.BackColor = Color.Red;
 					// Clearing the box raises CheckedChanged again, so the unchecked branch runs
-					// before the next line.
+					// before the next lines, which then show the failure.
 					checkBoxF1.Checked = false;
+					pictureBoxF1.BackColor = Color.Red;
 					labelFlexMsgs.Text = "GDFOcx not checked out.";
 				}
 				this.Cursor = Cursors.Default;
