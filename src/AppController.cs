@@ -229,9 +229,7 @@ namespace IxnoNia
         [ActionHandler(AppActionType.SwitchTab)]
         protected Task<AppActionResult> SwitchTabAsync(AppAction action)
         {
-            SwitchTabTo(action);
-            UpdateState("SwitchTab");
-            return Task.FromResult(Success());
+            return Task.FromResult(SwitchTabTo(action));
         }
 
         /// <summary>
@@ -390,23 +388,23 @@ namespace IxnoNia
         /// 打开指定文件和对应的 Tab 窗口
         /// </summary>
         [ActionHandler(AppActionType.OpenFile)]
-        protected AppActionResult OpenFile(AppAction action)
+        protected Task<AppActionResult> OpenFile(AppAction action)
         {
             var result = fileTabService.OpenFile(action);
             if (result.Success)
             {
                 UpdateState("OpenFile");
             }
-            return result;
+            return Task.FromResult(result);
         }
 
         /// <summary>
         /// 重新加载当前激活文件
         /// </summary>
         [ActionHandler(AppActionType.ReloadFile)]
-        protected AppActionResult ReloadFile()
+        protected Task<AppActionResult> ReloadFile(AppAction action)
         {
-            return fileTabService.ReloadFile(new AppAction { Action = AppActionType.ReloadFile });
+            return Task.FromResult(fileTabService.ReloadFile(new AppAction { Action = AppActionType.ReloadFile }));
         }
 
         /// <summary>
@@ -424,7 +422,7 @@ namespace IxnoNia
             // ActivateTab is a UI property, so it is set through Invoke on the UI thread.
             MainForm.Invoke(() => MainForm.ActivateTab = tab);
 
-            UpdateState("OpenFile");
+            UpdateState("SwitchTab");
             return Success();
         }
 
@@ -437,7 +435,7 @@ namespace IxnoNia
         [ActionHandler(AppActionType.AddBorder)]
         protected Task<AppActionResult> AddBorder(AppAction action)
         {
-            return Task.FromResult(Fail("添加失败: 当前没有打开任何图件"));
+            return griddingModuleService.AddBorderAsync(action);
         }
 
         [ActionHandler(AppActionType.AddLegend)]
