@@ -75,7 +75,7 @@ namespace IxnoNia
         /// Runs over the drawing, curve-processing and main bar lists in turn. A button that sits
         /// in more than one list is simply set again to the same state.
         /// </summary>
-        private void UpdateSpecialFromChildren(DevExpress.XtraBars.BarButtonItem specialButton)
+        private void ResetButtonDown(DevExpress.XtraBars.BarButtonItem specialButton)
         {
             int tCount = drawerBarItems.Count;
             for (int i = 0; i < tCount; i++)

@@ -75,6 +75,7 @@ namespace IxnoNia
             this.dockPanel4_Container = new DevExpress.XtraBars.Docking.ControlContainer();
             this.layerImg = new System.Windows.Forms.ImageList(this.components);
             this.timerUI = new System.Windows.Forms.Timer(this.components);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager();
             ((System.ComponentModel.ISupportInitialize)(this.vtkPanelControl)).BeginInit();
             this.vtkPanelControl.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bmLayer)).BeginInit();
@@ -145,6 +146,11 @@ namespace IxnoNia
             this.barLayerOp.DockCol = 0;
             this.barLayerOp.DockRow = 0;
             this.barLayerOp.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.barLayerOp.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.bbtnCheckAll),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bbtnCheckReverseAll),
+            new DevExpress.XtraBars.LinkPersistInfo(this.tsbViewEdit),
+            new DevExpress.XtraBars.LinkPersistInfo(this.tsbNotViewNotEdit)});
             this.barLayerOp.OptionsBar.AllowQuickCustomization = false;
             this.barLayerOp.OptionsBar.DrawBorder = false;
             this.barLayerOp.OptionsBar.UseWholeRow = true;
@@ -279,6 +285,21 @@ namespace IxnoNia
             this.vtkRibbonControl.AllowMdiChildButtons = false;
             this.vtkRibbonControl.AllowMinimizeRibbon = false;
             this.vtkRibbonControl.Controller = this.barAndDockingController1;
+            this.vtkRibbonControl.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.barButtonResetView,
+            this.barButtonViewZoomin,
+            this.barButtonViewZoomout,
+            this.barButtonViewMove,
+            this.barButtonViewReal,
+            this.barButtonViewWalk,
+            this.bckiPanelLayer,
+            this.bckiPanelProperty,
+            this.bckiPanelStatistic,
+            this.barButtonShot,
+            this.barButtonSave,
+            this.barButtonOpen,
+            this.barButtonItemCopy,
+            this.barButtonItemPast});
             this.vtkRibbonControl.Location = new System.Drawing.Point(0, 0);
             this.vtkRibbonControl.MaxItemId = 17;
             this.vtkRibbonControl.Name = "vtkRibbonControl";
@@ -356,6 +377,7 @@ namespace IxnoNia
             this.bckiPanelLayer.Checked = true;
             this.bckiPanelLayer.Id = 7;
             this.bckiPanelLayer.Name = "bckiPanelLayer";
+            this.bckiPanelLayer.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.bckiPanelLayer_CheckedChanged);
             // 
             // bckiPanelProperty
             // 
@@ -374,6 +396,7 @@ namespace IxnoNia
             this.bckiPanelStatistic.Checked = true;
             this.bckiPanelStatistic.Id = 9;
             this.bckiPanelStatistic.Name = "bckiPanelStatistic";
+            this.bckiPanelStatistic.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.bckiPanelStatistic_CheckedChanged);
             // 
             // barButtonShot
             // 
@@ -429,17 +452,31 @@ namespace IxnoNia
             // 
             // vtkRibbonPageGroup1
             // 
+            this.vtkRibbonPageGroup1.ItemLinks.Add(this.barButtonResetView);
+            this.vtkRibbonPageGroup1.ItemLinks.Add(this.barButtonViewZoomin);
+            this.vtkRibbonPageGroup1.ItemLinks.Add(this.barButtonViewZoomout);
+            this.vtkRibbonPageGroup1.ItemLinks.Add(this.barButtonViewMove);
+            this.vtkRibbonPageGroup1.ItemLinks.Add(this.barButtonViewReal);
+            this.vtkRibbonPageGroup1.ItemLinks.Add(this.barButtonViewWalk);
+            this.vtkRibbonPageGroup1.ItemLinks.Add(this.barButtonShot);
+            this.vtkRibbonPageGroup1.ItemLinks.Add(this.barButtonSave);
+            this.vtkRibbonPageGroup1.ItemLinks.Add(this.barButtonOpen);
             this.vtkRibbonPageGroup1.ItemsLayout = DevExpress.XtraBars.Ribbon.RibbonPageGroupItemsLayout.ThreeRows;
             this.vtkRibbonPageGroup1.Name = "vtkRibbonPageGroup1";
             this.vtkRibbonPageGroup1.Text = "视图";
             // 
             // ribbonPageGroupAttribute
             // 
+            this.ribbonPageGroupAttribute.ItemLinks.Add(this.barButtonItemCopy);
+            this.ribbonPageGroupAttribute.ItemLinks.Add(this.barButtonItemPast);
             this.ribbonPageGroupAttribute.Name = "ribbonPageGroupAttribute";
             this.ribbonPageGroupAttribute.Text = "属性";
             // 
             // vtkRgpViews
             // 
+            this.vtkRgpViews.ItemLinks.Add(this.bckiPanelLayer);
+            this.vtkRgpViews.ItemLinks.Add(this.bckiPanelProperty);
+            this.vtkRgpViews.ItemLinks.Add(this.bckiPanelStatistic);
             this.vtkRgpViews.ItemsLayout = DevExpress.XtraBars.Ribbon.RibbonPageGroupItemsLayout.ThreeRows;
             this.vtkRgpViews.Name = "vtkRgpViews";
             this.vtkRgpViews.Text = "界面显示";

@@ -1,0 +1,5 @@
+namespace IxnoNia;
+
+public static class MyInfo
+{
+}
