@@ -83,6 +83,8 @@ namespace UCDraw
         public string HoleLayer { get; set; }
         public string BoundaryLayer { get; set; }
         public string WellLayer { get; set; }
+        public object TreeDataSource { get; set; }
+        public static DrawViewer DrawViewer { get; set; }
     }
 
     public partial class LayerTree : UserControl
@@ -164,13 +166,29 @@ namespace UCDraw
             }
         }
 
+        // The 3D layer tree: the root 二维图层 holds the document's layers, shown as their states say.
         public void GetVtkData(ShowVtkEventArgs arg)
         {
             EngineLog.Call(nameof(GetVtkData), arg.FilePath);
-            FillVtkData(arg);
+            int data = 0;
+            var root = new VtkTreeListNodeData { Name = "二维图层", Data = new IntPtr(++data), IsChecked = true, Visibility = true };
+            foreach (string layer in Geo.Layers)
+            {
+                VtkTreeListNodeData node = root;
+                foreach (string part in layer.Split('\\'))
+                {
+                    VtkTreeListNodeData child = node.Childs.FirstOrDefault(n => n.Name == part);
+                    if (child == null)
+                    {
+                        child = new VtkTreeListNodeData { Name = part, Data = new IntPtr(++data), IsChecked = true, Visibility = true };
+                        node.Childs.Add(child);
+                    }
+                    node = child;
+                }
+                node.Visibility = !Geo.LayerStates.TryGetValue(layer, out LayerStatus status) || status != LayerStatus.AllNameAndNotDraw;
+            }
+            arg.TreeDataSource = new List<VtkTreeListNodeData> { root };
         }
-
-        partial void FillVtkData(ShowVtkEventArgs arg);
     }
 
     public partial class PanelProperty : UserControl
