@@ -162,7 +162,10 @@ namespace IxnoNia.Services
                 string file = Path.Combine(importFolder, "gridding.xyz");
                 File.WriteAllLines(file, rows.Where(row => row.Length > Math.Max(x, Math.Max(y, z)))
                     .Select(row => $"{row[x]} {row[y]} {row[z]}"));
-                panel.ImportData(file);
+                if (!panel.ImportXyz(file))
+                {
+                    return AppActionResult.Fail($"导入失败: {file}");
+                }
                 importedFile = file;
                 return Success(file);
             });
@@ -184,8 +187,11 @@ namespace IxnoNia.Services
                 {
                     return failure;
                 }
-                panel.SetParameters(parameters);
-                if (!panel.Gridding(outputFile))
+                foreach (var parameter in parameters)
+                {
+                    panel.Parameters[parameter.Key] = parameter.Value;
+                }
+                if (!panel.RunGridding(outputFile))
                 {
                     return AppActionResult.Fail("成图未完成");
                 }
