@@ -23,6 +23,16 @@ namespace IxnoNia
             // before it opens.
             AppController.Instance.MainForm = this;
             AvaloniaBootstrapper.EnsureInitialized();
+            // Avalonia shares this thread with WinForms, whose loop owns it, so a timer runs
+            // Avalonia's loop until its pending work, input included, is done.
+            var avaloniaPump = new System.Windows.Forms.Timer(components) { Interval = 10 };
+            avaloniaPump.Tick += (sender, e) =>
+            {
+                var frame = new Avalonia.Threading.DispatcherFrame();
+                Avalonia.Threading.Dispatcher.UIThread.Post(() => frame.Continue = false, Avalonia.Threading.DispatcherPriority.Background);
+                Avalonia.Threading.Dispatcher.UIThread.PushFrame(frame);
+            };
+            avaloniaPump.Start();
         }
 
         public DrawerTabbedView TabbedView1 => tabbedView1;
