@@ -1,7 +1,0 @@
-using Xunit;
-namespace IxnoNia.Tests;
-public class SmokeTests
-{
-    [Fact]
-    public void Runs() => Assert.True(true);
-}

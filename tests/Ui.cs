@@ -1,0 +1,118 @@
+using System.Collections.Concurrent;
+using System.Runtime.ExceptionServices;
+
+namespace IxnoNia.Tests;
+
+/// <summary>
+/// Runs test code on one STA thread, where the main window, the editors and Avalonia live, as in
+/// the program.
+/// </summary>
+public static class Ui
+{
+    private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+    private static FormMain mainForm;
+
+    static Ui()
+    {
+        var thread = new Thread(() =>
+        {
+            foreach (var action in work.GetConsumingEnumerable())
+            {
+                action();
+            }
+        });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.IsBackground = true;
+        thread.Start();
+    }
+
+    public static void Run(Action action)
+    {
+        ExceptionDispatchInfo error = null;
+        using var done = new ManualResetEventSlim();
+        work.Add(() =>
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception e)
+            {
+                error = ExceptionDispatchInfo.Capture(e);
+            }
+            finally
+            {
+                done.Set();
+            }
+        });
+        done.Wait();
+        error?.Throw();
+    }
+
+    public static T Run<T>(Func<T> func)
+    {
+        T result = default;
+        Run(() => result = func());
+        return result;
+    }
+
+    /// <summary>
+    /// The main window, started once as Program starts it, and shown with no document open. Call
+    /// on the UI thread.
+    /// </summary>
+    public static FormMain MainForm()
+    {
+        if (mainForm == null)
+        {
+            mainForm = new FormMain();
+            mainForm.Show();
+        }
+        foreach (var doc in mainForm.TabbedView1.Documents.ToList())
+        {
+            if (doc.Control is UCDrawEdit draw)
+            {
+                draw.DrawerView.ViewControl.Geo.Sigma_SetDocumentModified(false);
+            }
+            mainForm.CloseDocument(doc.Control);
+        }
+        mainForm.ActivateTab = "grid";
+        return mainForm;
+    }
+
+    /// <summary>
+    /// Answers the next modal dialog, such as a save prompt, with the given result.
+    /// </summary>
+    public static void AnswerDialog(DialogResult answer)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (sender, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+            if (dialog != null)
+            {
+                timer.Dispose();
+                dialog.DialogResult = answer;
+            }
+        };
+        timer.Start();
+    }
+
+    /// <summary>
+    /// What reached the engine stand-in while the action ran: one line a call.
+    /// </summary>
+    public static string EngineCalls(Action action)
+    {
+        TextWriter console = Console.Out;
+        var calls = new StringWriter();
+        Console.SetOut(calls);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return calls.ToString();
+    }
+}
