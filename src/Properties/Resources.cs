@@ -8,17 +8,19 @@ namespace IxnoNia.Properties
     /// </summary>
     internal static class Resources
     {
+        private static SvgImage Blank() => new SvgImage(Stream.Null);
+
         internal static Bitmap View => new Bitmap(16, 16);
         internal static Bitmap Hide => new Bitmap(16, 16);
-        internal static SvgImage quanxuan1 => new SvgImage();
-        internal static SvgImage fanxuanxuan => new SvgImage();
-        internal static SvgImage quantu => new SvgImage();
-        internal static SvgImage fangda => new SvgImage();
-        internal static SvgImage suoxiao => new SvgImage();
-        internal static SvgImage yidong => new SvgImage();
-        internal static SvgImage vtkrealview => new SvgImage();
-        internal static SvgImage jietu => new SvgImage();
-        internal static SvgImage fuzhi => new SvgImage();
-        internal static SvgImage zhaitie => new SvgImage();
+        internal static SvgImage quanxuan1 => Blank();
+        internal static SvgImage fanxuanxuan => Blank();
+        internal static SvgImage quantu => Blank();
+        internal static SvgImage fangda => Blank();
+        internal static SvgImage suoxiao => Blank();
+        internal static SvgImage yidong => Blank();
+        internal static SvgImage vtkrealview => Blank();
+        internal static SvgImage jietu => Blank();
+        internal static SvgImage fuzhi => Blank();
+        internal static SvgImage zhaitie => Blank();
     }
 }
