@@ -33,7 +33,14 @@ namespace GeoSigma.UCDraw
             Geo = geo;
             Drawer = new global::UCDraw.Drawer(geo);
             GotFocus += (s, e) => view.DrawerGotFocus?.Invoke(view, e);
-            KeyUp += (s, e) => Drawer.RaiseKeyUp(this, e.KeyData);
+            KeyUp += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Escape)
+                {
+                    view.FinishCommand();
+                }
+                Drawer.RaiseKeyUp(this, e.KeyData);
+            };
             MouseMove += (s, e) => view.RaiseMouseMoveXY(e.X + ", " + e.Y);
         }
 
@@ -377,6 +384,22 @@ namespace GeoSigma.UCDraw
             ViewOperation = operation;
         }
 
+        // A drawing command runs until it is finished (Esc in the view), when the default tool comes back.
+        private void StartCommand(string tool)
+        {
+            EngineLog.Call(tool);
+            ActiveTool = DrawToolType.DrawToolType_Command;
+            ViewerCommandStart?.Invoke(ActiveTool);
+        }
+
+        internal void FinishCommand()
+        {
+            DrawToolType tool = ActiveTool;
+            EngineLog.Call(nameof(FinishCommand), tool);
+            ActiveTool = DrawToolType.DrawToolType_MakeDefault;
+            ViewerCommandFinish?.Invoke(tool);
+        }
+
         public void ToolDefault()
         {
             EngineLog.Call(nameof(ToolDefault));
@@ -414,47 +437,47 @@ namespace GeoSigma.UCDraw
         public void GenerateNNFacies(string csvPath, string borderLayer, double gridInterval, double sigma, int openIter, int closeIter, bool generateBoundary) => EngineLog.Call(nameof(GenerateNNFacies), csvPath, borderLayer, gridInterval, sigma, openIter, closeIter, generateBoundary);
         public void Dispose() => EngineLog.Call(nameof(Dispose), Geo.FileName);
 
-        public void ToolAddCurve() => EngineLog.Call(nameof(ToolAddCurve));
-        public void ToolAddPoint() => EngineLog.Call(nameof(ToolAddPoint));
-        public void ToolText() => EngineLog.Call(nameof(ToolText));
-        public void ToolRectangle() => EngineLog.Call(nameof(ToolRectangle));
-        public void ToolEllipse() => EngineLog.Call(nameof(ToolEllipse));
-        public void ToolCSGrid() => EngineLog.Call(nameof(ToolCSGrid));
-        public void ToolNetGrid() => EngineLog.Call(nameof(ToolNetGrid));
-        public void ToolAddProportion() => EngineLog.Call(nameof(ToolAddProportion));
-        public void ToolJoinCurve() => EngineLog.Call(nameof(ToolJoinCurve));
-        public void ToolBreakCurve() => EngineLog.Call(nameof(ToolBreakCurve));
-        public void ToolBreakDirect() => EngineLog.Call(nameof(ToolBreakDirect));
-        public void ToolCloseCurve() => EngineLog.Call(nameof(ToolCloseCurve));
-        public void ToolExtendCurve() => EngineLog.Call(nameof(ToolExtendCurve));
-        public void ToolTrimCurve() => EngineLog.Call(nameof(ToolTrimCurve));
-        public void ToolReverseCurve() => EngineLog.Call(nameof(ToolReverseCurve));
-        public void ToolMoveCurveName() => EngineLog.Call(nameof(ToolMoveCurveName));
-        public void ToolClearPointProperty() => EngineLog.Call(nameof(ToolClearPointProperty));
-        public void ToolSetPointProperty() => EngineLog.Call(nameof(ToolSetPointProperty));
-        public void ToolClearCurveProperty() => EngineLog.Call(nameof(ToolClearCurveProperty));
-        public void ToolAcr() => EngineLog.Call(nameof(ToolAcr));
-        public void ToolChord() => EngineLog.Call(nameof(ToolChord));
-        public void ToolPie() => EngineLog.Call(nameof(ToolPie));
-        public void ToolEquilateral() => EngineLog.Call(nameof(ToolEquilateral));
-        public void ToolDrawFractionPoint() => EngineLog.Call(nameof(ToolDrawFractionPoint));
-        public void ToolAddCrossPoint() => EngineLog.Call(nameof(ToolAddCrossPoint));
-        public void ToolCutOutByRect() => EngineLog.Call(nameof(ToolCutOutByRect));
-        public void ToolCutOutByPickup() => EngineLog.Call(nameof(ToolCutOutByPickup));
-        public void ToolCutInByPickup() => EngineLog.Call(nameof(ToolCutInByPickup));
-        public void ToolCutInByRect() => EngineLog.Call(nameof(ToolCutInByRect));
-        public void ToolCurveNameSet() => EngineLog.Call(nameof(ToolCurveNameSet));
-        public void ToolSetContourName() => EngineLog.Call(nameof(ToolSetContourName));
-        public void ToolCurveName2z() => EngineLog.Call(nameof(ToolCurveName2z));
-        public void ToolCurveZ2Name() => EngineLog.Call(nameof(ToolCurveZ2Name));
-        public void ToolCurveFindEmptyName() => EngineLog.Call(nameof(ToolCurveFindEmptyName));
-        public void ToolCurveZFromSuface() => EngineLog.Call(nameof(ToolCurveZFromSuface));
-        public void ToolCurveSmooth() => EngineLog.Call(nameof(ToolCurveSmooth));
-        public void ToolShape2Curve() => EngineLog.Call(nameof(ToolShape2Curve));
-        public void ToolCurveConnectFill() => EngineLog.Call(nameof(ToolCurveConnectFill));
-        public void ToolSolidLink() => EngineLog.Call(nameof(ToolSolidLink));
-        public void ToolSolidAuto() => EngineLog.Call(nameof(ToolSolidAuto));
-        public void ToolMergeCurve() => EngineLog.Call(nameof(ToolMergeCurve));
+        public void ToolAddCurve() => StartCommand(nameof(ToolAddCurve));
+        public void ToolAddPoint() => StartCommand(nameof(ToolAddPoint));
+        public void ToolText() => StartCommand(nameof(ToolText));
+        public void ToolRectangle() => StartCommand(nameof(ToolRectangle));
+        public void ToolEllipse() => StartCommand(nameof(ToolEllipse));
+        public void ToolCSGrid() => StartCommand(nameof(ToolCSGrid));
+        public void ToolNetGrid() => StartCommand(nameof(ToolNetGrid));
+        public void ToolAddProportion() => StartCommand(nameof(ToolAddProportion));
+        public void ToolJoinCurve() => StartCommand(nameof(ToolJoinCurve));
+        public void ToolBreakCurve() => StartCommand(nameof(ToolBreakCurve));
+        public void ToolBreakDirect() => StartCommand(nameof(ToolBreakDirect));
+        public void ToolCloseCurve() => StartCommand(nameof(ToolCloseCurve));
+        public void ToolExtendCurve() => StartCommand(nameof(ToolExtendCurve));
+        public void ToolTrimCurve() => StartCommand(nameof(ToolTrimCurve));
+        public void ToolReverseCurve() => StartCommand(nameof(ToolReverseCurve));
+        public void ToolMoveCurveName() => StartCommand(nameof(ToolMoveCurveName));
+        public void ToolClearPointProperty() => StartCommand(nameof(ToolClearPointProperty));
+        public void ToolSetPointProperty() => StartCommand(nameof(ToolSetPointProperty));
+        public void ToolClearCurveProperty() => StartCommand(nameof(ToolClearCurveProperty));
+        public void ToolAcr() => StartCommand(nameof(ToolAcr));
+        public void ToolChord() => StartCommand(nameof(ToolChord));
+        public void ToolPie() => StartCommand(nameof(ToolPie));
+        public void ToolEquilateral() => StartCommand(nameof(ToolEquilateral));
+        public void ToolDrawFractionPoint() => StartCommand(nameof(ToolDrawFractionPoint));
+        public void ToolAddCrossPoint() => StartCommand(nameof(ToolAddCrossPoint));
+        public void ToolCutOutByRect() => StartCommand(nameof(ToolCutOutByRect));
+        public void ToolCutOutByPickup() => StartCommand(nameof(ToolCutOutByPickup));
+        public void ToolCutInByPickup() => StartCommand(nameof(ToolCutInByPickup));
+        public void ToolCutInByRect() => StartCommand(nameof(ToolCutInByRect));
+        public void ToolCurveNameSet() => StartCommand(nameof(ToolCurveNameSet));
+        public void ToolSetContourName() => StartCommand(nameof(ToolSetContourName));
+        public void ToolCurveName2z() => StartCommand(nameof(ToolCurveName2z));
+        public void ToolCurveZ2Name() => StartCommand(nameof(ToolCurveZ2Name));
+        public void ToolCurveFindEmptyName() => StartCommand(nameof(ToolCurveFindEmptyName));
+        public void ToolCurveZFromSuface() => StartCommand(nameof(ToolCurveZFromSuface));
+        public void ToolCurveSmooth() => StartCommand(nameof(ToolCurveSmooth));
+        public void ToolShape2Curve() => StartCommand(nameof(ToolShape2Curve));
+        public void ToolCurveConnectFill() => StartCommand(nameof(ToolCurveConnectFill));
+        public void ToolSolidLink() => StartCommand(nameof(ToolSolidLink));
+        public void ToolSolidAuto() => StartCommand(nameof(ToolSolidAuto));
+        public void ToolMergeCurve() => StartCommand(nameof(ToolMergeCurve));
         public void ExportDataFile() => EngineLog.Call(nameof(ExportDataFile));
         public void FileSaveToMark() => EngineLog.Call(nameof(FileSaveToMark));
         public void GridGeneraterContour() => EngineLog.Call(nameof(GridGeneraterContour));

@@ -12,7 +12,8 @@ namespace UCDraw
     {
         DrawToolType_MakeDefault,
         DrawToolType_Select,
-        DrawToolType_VectorCut
+        DrawToolType_VectorCut,
+        DrawToolType_Command
     }
 
     public enum AlgorithmMethod
