@@ -1,3 +1,6 @@
+using System.Reflection;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using System.Collections.Concurrent;
 using System.Runtime.ExceptionServices;
 
@@ -114,5 +117,36 @@ public static class Ui
             Console.SetOut(console);
         }
         return calls.ToString();
+    }
+}
+
+/// <summary>
+/// Reaches the editors' designer items and controls as a user reaches them on screen.
+/// </summary>
+public static class Items
+{
+    public static BarItem Item(this RibbonControl ribbon, string name)
+    {
+        return ribbon.Items.Cast<BarItem>().Single(item => item.Name == name);
+    }
+
+    public static void Click(this UCDrawEdit draw, string name)
+    {
+        draw.ribbonMain.Item(name).PerformClick();
+    }
+
+    public static T Field<T>(this object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+    }
+
+    /// <summary>
+    /// A drawing file with one layer and one point, in the drawing engine's text form.
+    /// </summary>
+    public static string DrawingFile()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".kev");
+        File.WriteAllText(path, "Layer M 井位\nPoint 1 2 3 W1\n");
+        return path;
     }
 }
