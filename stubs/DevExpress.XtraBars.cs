@@ -108,7 +108,7 @@ namespace DevExpress.XtraBars
             else view.BackColor = IsDown ? SystemColors.GradientActiveCaption : Color.Empty;
         }
 
-        internal virtual void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+        public virtual void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
 
         protected override void Dispose(bool disposing)
         {
@@ -162,7 +162,7 @@ namespace DevExpress.XtraBars
             return Track(view);
         }
 
-        internal override void PerformClick()
+        public override void PerformClick()
         {
             bool check = ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown;
             if (check && !(down && GroupIndex != 0 && !AllowAllUp)) Down = !down;
@@ -193,7 +193,7 @@ namespace DevExpress.XtraBars
         internal override bool IsDown => isChecked;
         internal override string Text => CheckBoxVisibility == CheckBoxVisibility.None ? Caption : (isChecked ? "☑ " : "☐ ") + Caption;
 
-        internal override void PerformClick()
+        public override void PerformClick()
         {
             Checked = !isChecked;
             base.PerformClick();

@@ -47,7 +47,7 @@ public class FormMainTests
     {
         FormMain form = Ui.MainForm();
         UCDrawEdit draw = form.OpenDrawing(Items.DrawingFile());
-        draw.Click("barButtonItemShowVtk");
+        draw.ClickItem("barButtonItemShowVtk");
         var vtk = Assert.IsType<UCVtkEdit>(form.TabbedView1.ActiveDocument.Control);
         Assert.Same(vtk, draw.VtkEdit);
         Assert.Same(draw, vtk.DrawEdit);
@@ -88,7 +88,7 @@ public class FormMainTests
     {
         FormMain form = Ui.MainForm();
         UCDrawEdit draw = form.NewDrawing();
-        draw.Click("AI");
+        draw.ClickItem("AI");
         var window = draw.Field<AI.Views.MainWindow>("mainWindow");
         var model = (MainWindowViewModel)window.DataContext;
         model.Input = "{\"Action\":\"SwitchTab\",\"Parameters\":{\"tab\":\"node\"}}";

@@ -130,7 +130,7 @@ public static class Items
         return ribbon.Items.Cast<BarItem>().Single(item => item.Name == name);
     }
 
-    public static void Click(this UCDrawEdit draw, string name)
+    public static void ClickItem(this UCDrawEdit draw, string name)
     {
         draw.ribbonMain.Item(name).PerformClick();
     }
