@@ -17,6 +17,12 @@ public static class Ui
 
     static Ui()
     {
+        // The program reads its files from Application.StartupPath, which under the test host is
+        // the host's folder, so the files shipped beside the program are put there too.
+        foreach (string file in new[] { "CustomMenu.xml", "WellTypeColor.config" })
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
+        }
         var thread = new Thread(() =>
         {
             foreach (var action in work.GetConsumingEnumerable())
