@@ -71,7 +71,7 @@ public static class Ui
     /// </summary>
     public static FormMain MainForm()
     {
-        if (mainForm == null)
+        if (mainForm == null || mainForm.IsDisposed)
         {
             mainForm = new FormMain();
             mainForm.Show();
