@@ -209,20 +209,7 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateView(bool menu) => Track(new ToolStripLabel());
     }
 
-    // An item that opens a list of other items.
-    public class BarLinkContainerItem : BarItem
-    {
-        readonly BarItemLinkCollection links = new BarItemLinkCollection();
-
-        public BarItemLink AddItem(BarItem item) => links.Add(item);
-
-        internal override ToolStripItem CreateView(bool menu)
-        {
-            ToolStripDropDownItem view = menu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
-            foreach (var link in links) view.DropDownItems.Add(link.Item.CreateView(true));
-            return Track(view);
-        }
-    }
+    public class BarLinkContainerItem : BarItem { }
 
     // Shows "Caption: value". A click opens its editor: a check edit toggles; a popup container edit raises
     // Popup, shows its popup control and, when that closes, takes the value its QueryResultValue handlers give.
