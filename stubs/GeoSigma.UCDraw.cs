@@ -1,7 +1,8 @@
 // Stand-in for the drawing engine's GeoSigma.UCDraw library: MainView is the document view. It keeps the document
 // (in GeoSigmaXY), the file name, the new and modified flags, the active tool, the view operation and the current
-// layer, and draws nothing: its ViewControl is a plain Control. Every tool and command call writes one line through
-// EngineLog; the gridding panel (PanelGraph) turns XYZ data handed to it into a .kev result file.
+// layer, undoes and redoes changes of the document and zooms back over the zooms, and draws nothing: its ViewControl
+// is a plain Control. Every tool and command call writes one line through EngineLog; the gridding panel (PanelGraph)
+// turns XYZ data handed to it into a .kev result file.
 using System.ComponentModel;
 using System.Globalization;
 using GeoSigmaDrawLib;
@@ -57,12 +58,18 @@ namespace GeoSigma.UCDraw
     public partial class MainView
     {
         private bool layerSort;
+        private int zoomSteps;
 
         public MainView(GeoSigmaXY.eViewType viewType)
         {
             EngineLog.Call(nameof(MainView), viewType);
             var geo = new GeoSigmaXY(viewType);
             geo.ModifiedChanged += modified => FileModifyEvent?.Invoke(this, modified);
+            geo.UndoChanged += () =>
+            {
+                ToolStatusChandedEvent?.Invoke("undo", geo.UndoTexts.Count > 0);
+                ToolStatusChandedEvent?.Invoke("redo", geo.RedoTexts.Count > 0);
+            };
             ViewControl = new ViewerControl(geo, this);
             LayerTreeControl = new global::UCDraw.LayerTree(this);
             PropertyControl = new global::UCDraw.PanelProperty();
@@ -400,6 +407,33 @@ namespace GeoSigma.UCDraw
             ViewerCommandFinish?.Invoke(tool);
         }
 
+        public void ToolUndo()
+        {
+            EngineLog.Call(nameof(ToolUndo));
+            Geo.Undo(Geo.UndoTexts, Geo.RedoTexts);
+            LayerTreeControl.LoadLayerTree();
+        }
+
+        public void ToolRedo()
+        {
+            EngineLog.Call(nameof(ToolRedo));
+            Geo.Undo(Geo.RedoTexts, Geo.UndoTexts);
+            LayerTreeControl.LoadLayerTree();
+        }
+
+        // Each zoom is a step that zoom back goes back over.
+        private void Zoom(string tool, int step)
+        {
+            EngineLog.Call(tool);
+            zoomSteps = Math.Max(0, zoomSteps + step);
+            ToolStatusChandedEvent?.Invoke("undoView", zoomSteps > 0);
+        }
+
+        public void ToolZoomIn() => Zoom(nameof(ToolZoomIn), 1);
+        public void ToolZoomOut() => Zoom(nameof(ToolZoomOut), 1);
+        public void ToolViewAll() => Zoom(nameof(ToolViewAll), 1);
+        public void ToolZoomBack() => Zoom(nameof(ToolZoomBack), -1);
+
         public void ToolDefault()
         {
             EngineLog.Call(nameof(ToolDefault));
@@ -531,21 +565,15 @@ namespace GeoSigma.UCDraw
         public void ToolOrderDown() => EngineLog.Call(nameof(ToolOrderDown));
         public void ToolProjectionChange() => EngineLog.Call(nameof(ToolProjectionChange));
         public void ToolSetProjection() => EngineLog.Call(nameof(ToolSetProjection));
-        public void ToolRedo() => EngineLog.Call(nameof(ToolRedo));
-        public void ToolUndo() => EngineLog.Call(nameof(ToolUndo));
         public void ToolRedraw() => EngineLog.Call(nameof(ToolRedraw));
         public void ToolRestore() => EngineLog.Call(nameof(ToolRestore));
         public void ToolSetBKGridSize() => EngineLog.Call(nameof(ToolSetBKGridSize));
         public void ToolSetCurveProperty() => EngineLog.Call(nameof(ToolSetCurveProperty));
         public void ToolSimplify() => EngineLog.Call(nameof(ToolSimplify));
-        public void ToolViewAll() => EngineLog.Call(nameof(ToolViewAll));
         public void ToolVoronoi() => EngineLog.Call(nameof(ToolVoronoi));
         public void ToolVoronoi2() => EngineLog.Call(nameof(ToolVoronoi2));
         public void ToolWellGroup() => EngineLog.Call(nameof(ToolWellGroup));
         public void ToolZColor() => EngineLog.Call(nameof(ToolZColor));
-        public void ToolZoomBack() => EngineLog.Call(nameof(ToolZoomBack));
-        public void ToolZoomIn() => EngineLog.Call(nameof(ToolZoomIn));
-        public void ToolZoomOut() => EngineLog.Call(nameof(ToolZoomOut));
         public void ToolAntiAlias(bool enable) => EngineLog.Call(nameof(ToolAntiAlias), enable);
         public void ToolCrossEnable(bool enable) => EngineLog.Call(nameof(ToolCrossEnable), enable);
         public void ToolCurveConnect(bool enable) => EngineLog.Call(nameof(ToolCurveConnect), enable);

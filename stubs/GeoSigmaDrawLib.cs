@@ -1,7 +1,8 @@
 // Stand-in for the drawing engine's GeoSigmaDrawLib library: GeoSigmaXY holds one document in memory (its layers and
 // the elements as text lines, see SigmaDrawerElement) and reads and writes it as a plain text .kev file: a line
-// "Layer M <name>" starts a layer, every other non-empty line is an element of the current layer. It draws nothing;
-// 3D meshes, images and scene parameters are plain handle values. Every call writes a line through EngineLog.
+// "Layer M <name>" starts a layer, every other non-empty line is an element of the current layer. Each change of that
+// text is kept for undo and redo. It draws nothing; 3D meshes, images and scene parameters are plain handle values.
+// Every call writes a line through EngineLog.
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -47,6 +48,11 @@ namespace GeoSigmaDrawLib
         internal string WellLayer3D;
         internal bool Modified;
         internal event Action<bool> ModifiedChanged;
+        // The document's text as of its last change, and the texts to go back and forth to.
+        private string text = string.Empty;
+        internal readonly Stack<string> UndoTexts = new Stack<string>();
+        internal readonly Stack<string> RedoTexts = new Stack<string>();
+        internal event Action UndoChanged;
 
         internal GeoSigmaXY(eViewType viewType)
         {
@@ -61,10 +67,36 @@ namespace GeoSigmaDrawLib
         {
             bool changed = Modified != modified;
             Modified = modified;
+            // A change of content keeps the text before it for undo.
+            string now = ToText(e => true);
+            if (modified && now != text)
+            {
+                UndoTexts.Push(text);
+                RedoTexts.Clear();
+                UndoChanged?.Invoke();
+            }
+            text = now;
             if (changed)
             {
                 ModifiedChanged?.Invoke(modified);
             }
+        }
+
+        // Brings back the text before the last change (undo) or after the last undo (redo).
+        internal void Undo(Stack<string> from, Stack<string> to)
+        {
+            if (from.Count == 0)
+            {
+                return;
+            }
+            to.Push(text);
+            text = from.Pop();
+            Layers.Clear();
+            Elements.Clear();
+            Selected.Clear();
+            AddText(text);
+            SetModified(true);
+            UndoChanged?.Invoke();
         }
 
         internal void AddLayer(string layer)
