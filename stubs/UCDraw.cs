@@ -167,15 +167,18 @@ namespace UCDraw
             }
         }
 
-        // The 3D layer tree: the root 二维图层 holds the document's layers, shown as their states say.
+        // The 3D layer tree: the root 二维图层 holds this tree (its root 图层 and the layers under it), shown as the
+        // layer states say, so that a 3D node's path is 二维图层\ and the 2D node's path.
         public void GetVtkData(ShowVtkEventArgs arg)
         {
             EngineLog.Call(nameof(GetVtkData), arg.FilePath);
             int data = 0;
             var root = new VtkTreeListNodeData { Name = "二维图层", Data = new IntPtr(++data), IsChecked = true, Visibility = true };
+            var top = new VtkTreeListNodeData { Name = "图层", Data = new IntPtr(++data), IsChecked = true, Visibility = true };
+            root.Childs.Add(top);
             foreach (string layer in Geo.Layers)
             {
-                VtkTreeListNodeData node = root;
+                VtkTreeListNodeData node = top;
                 foreach (string part in layer.Split('\\'))
                 {
                     VtkTreeListNodeData child = node.Childs.FirstOrDefault(n => n.Name == part);
