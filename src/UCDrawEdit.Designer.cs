@@ -1757,7 +1757,7 @@ private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
 			this.bbtnCurveSmooth.Caption = "曲线光滑";
 			this.bbtnCurveSmooth.Id = 106;
 			this.bbtnCurveSmooth.Name = "bbtnCurveSmooth";
-			this.bbtnCurveSmooth.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnCurveSmooth_DownChanged);
+			this.bbtnCurveSmooth.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnCurveSmooth_DownChanged);
 			// 
 			// bbtnShape2Curve
 			// 
@@ -1765,7 +1765,7 @@ private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
 			this.bbtnShape2Curve.Caption = "图形转曲线";
 			this.bbtnShape2Curve.Id = 107;
 			this.bbtnShape2Curve.Name = "bbtnShape2Curve";
-			this.bbtnShape2Curve.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnShape2Curve_DownChanged);
+			this.bbtnShape2Curve.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnShape2Curve_DownChanged);
 			// 
 			// bbtnSurfaceCurveZ
 			// 
@@ -1773,7 +1773,7 @@ private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
 			this.bbtnSurfaceCurveZ.Caption = "曲面取Z值";
 			this.bbtnSurfaceCurveZ.Id = 108;
 			this.bbtnSurfaceCurveZ.Name = "bbtnSurfaceCurveZ";
-			this.bbtnSurfaceCurveZ.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnSurfaceCurveZ_DownChanged);
+			this.bbtnSurfaceCurveZ.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnSurfaceCurveZ_DownChanged);
 			// 
 			// SimplifyButton
 			// 
@@ -1954,7 +1954,7 @@ private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
 			this.btnCutInRectangle.Caption = "矩形切空";
 			this.btnCutInRectangle.Id = 130;
 			this.btnCutInRectangle.Name = "btnCutInRectangle";
-			this.btnCutInRectangle.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.btnCutInRectangle_DownChanged);
+			this.btnCutInRectangle.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnCutInRectangle_DownChanged);
 			// 
 			// btnCutInPickup
 			// 
@@ -1962,7 +1962,7 @@ private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
 			this.btnCutInPickup.Caption = "拾取切空";
 			this.btnCutInPickup.Id = 131;
 			this.btnCutInPickup.Name = "btnCutInPickup";
-			this.btnCutInPickup.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.btnCutInPickup_DownChanged);
+			this.btnCutInPickup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnCutInPickup_DownChanged);
 			// 
 			// btnImageCutMain
 			// 
@@ -2066,7 +2066,7 @@ private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
 			this.bbtnMeshPack.DropDownControl = this.ppmMeshPack;
 			this.bbtnMeshPack.Id = 145;
 			this.bbtnMeshPack.Name = "bbtnMeshPack";
-			this.bbtnMeshPack.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.ckbGridAnti_CheckedChanged);
+			this.bbtnMeshPack.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ckbGridAnti_CheckedChanged);
 			// 
 			// bbtnMeshPackForce
 			// 
