@@ -893,6 +893,9 @@ namespace IxnoNia
         /// </summary>
         private void bdtBorderLayer_ShowingEditor(object sender, DevExpress.XtraBars.ItemCancelEventArgs e)
         {
+            // A type of its own, so the shared popup does not write the choice into the layer
+            // property of the picker opened before.
+            popupTreeType = "网格压平边界图层";
             layerPopNode = mainView.BorderLayer;
         }
 
@@ -923,6 +926,7 @@ namespace IxnoNia
 
         private void bdtFaultLayer_ShowingEditor(object sender, DevExpress.XtraBars.ItemCancelEventArgs e)
         {
+            popupTreeType = "网格压平断层图层";
             layerPopNode = mainView.FaultLayer;
         }
 
