@@ -155,4 +155,35 @@ public static class Items
         File.WriteAllText(path, "Layer M 井位\nPoint 1 2 3 W1\n");
         return path;
     }
+
+    /// <summary>
+    /// Runs fill on the next modal dialog when it shows, to fill it in and close it.
+    /// </summary>
+    public static void FillDialog(Action<Form> fill)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (sender, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+            if (dialog != null)
+            {
+                timer.Dispose();
+                fill(dialog);
+            }
+        };
+        timer.Start();
+    }
+
+    /// <summary>
+    /// Chooses the given path in the next file dialog, typed into its file name box and accepted.
+    /// </summary>
+    public static void ChooseFile(string path)
+    {
+        FillDialog(dialog =>
+        {
+            IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => All(c).Prepend(c));
+            All(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            ((Button)dialog.AcceptButton).PerformClick();
+        });
+    }
 }
