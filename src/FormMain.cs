@@ -101,6 +101,8 @@ namespace IxnoNia
             draw.ShowVtkEvent = ShowVtk;
             draw.NewFileSavedEvent = fileName => FindDocument(draw).Caption = draw.Text;
             draw.FileModifiedEvent += (sender, isModified) => FindDocument(draw).Caption = draw.Text;
+            // Places the layer tree, property and statistic controls in the editor's dock panels.
+            draw.MergePanels();
             AddDocument(draw, draw.Text);
         }
 

@@ -28,6 +28,7 @@ public class FormMainTests
         Assert.Same(doc, form.TabbedView1.ActiveDocument);
         Assert.Equal(draw.Text, doc.Caption);
         Assert.True(draw.DrawerView.IsNewDocument);
+        Assert.Contains(draw.LayerControl, draw.LayerPanel.ControlContainer.Controls.Cast<Control>());
     });
 
     [Fact]
