@@ -93,17 +93,7 @@ public static class Ui
     /// </summary>
     public static void AnswerDialog(DialogResult answer)
     {
-        var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (sender, e) =>
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
-            if (dialog != null)
-            {
-                timer.Dispose();
-                dialog.DialogResult = answer;
-            }
-        };
-        timer.Start();
+        Items.FillDialog(dialog => dialog.DialogResult = answer);
     }
 
     /// <summary>
