@@ -67,6 +67,7 @@ public class AppControllerTests
         Assert.True(File.Exists(path));
         Assert.False(draw.IsModified());
 
+        Assert.False(Execute(AppActionType.RenameFile).Success);
         string renamed = Guid.NewGuid().ToString();
         Assert.True(Execute(AppActionType.RenameFile, ("name", renamed)).Success);
         string renamedPath = Path.Combine(Path.GetDirectoryName(path), renamed + ".kev");
@@ -109,6 +110,7 @@ public class AppControllerTests
     {
         FormMain form = Ui.MainForm();
         Assert.False(Execute(AppActionType.Undo).Success);
+        Assert.False(Execute(AppActionType.Redo).Success);
         form.NewDrawing();
         string calls = Ui.EngineCalls(() =>
         {
