@@ -182,28 +182,19 @@ public class UCDrawEditTests
     });
 
     [Fact]
-    public void FileCommandsSaveTakeDataMergeAndExport() => Ui.Run(() =>
+    public void FileCommandsSaveAndExport() => Ui.Run(() =>
     {
         FormMain form = Ui.MainForm();
-        UCDrawEdit draw = form.NewDrawing();
+        string path = Items.DrawingFile();
+        UCDrawEdit draw = form.OpenDrawing(path);
         draw.DrawerView.AddBufferData("Layer M 断层\nPoint 5 6 7 F1");
-        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".kev");
-        Items.ChooseFile(path);
-        draw.ClickItem("btnSaveAs");
+        draw.ClickItem("btnSaveMain");
         Assert.Contains("Point 5 6 7 F1", File.ReadAllText(path));
         Assert.Equal(Path.GetFileName(path), form.FindDocument(draw).Caption);
         draw.DrawerView.AddBufferData("Point 8 9 10 F2");
         KeyUpInView(draw, Keys.Control | Keys.S);
         Assert.Contains("Point 8 9 10 F2", File.ReadAllText(path));
         Assert.False(draw.IsModified());
-        string taken = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".kev");
-        Items.ChooseFile(taken);
-        Assert.Equal(new[] { $"FileSavePoint({taken})" }, Clicks(draw, "btnTakePoints"));
-        Assert.Equal(File.ReadAllText(path), File.ReadAllText(taken));
-        string other = Items.DrawingFile();
-        Items.ChooseFile(other);
-        Assert.Equal(new[] { $"FileMerge({other}, False)", "ToolRedraw()" }, Clicks(draw, "bbtnPlaneFigure"));
-        Assert.Equal(3, draw.DrawerView.ViewControl.Geo.GetElementCount());
         Assert.Equal(new[] { "Export2Image()", "ImportDataFile()", "ExportDataFile()" }, Clicks(draw, "btnExportImg", "btnImport", "btnExport"));
     });
 

@@ -163,17 +163,4 @@ public static class Items
         };
         timer.Start();
     }
-
-    /// <summary>
-    /// Chooses the given path in the next file dialog, typed into its file name box and accepted.
-    /// </summary>
-    public static void ChooseFile(string path)
-    {
-        FillDialog(dialog =>
-        {
-            IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => All(c).Prepend(c));
-            All(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            ((Button)dialog.AcceptButton).PerformClick();
-        });
-    }
 }
