@@ -168,7 +168,7 @@ namespace IxnoNia.Services
         /// </summary>
         public AppActionResult ReloadFile(AppAction action)
         {
-            return (AppActionResult)MainForm.Invoke(() =>
+            return OnUI(() =>
             {
                 var draw = env.ActiveUCDrawEdit;
                 if (draw == null)

@@ -41,9 +41,14 @@ namespace IxnoNia.Services
         /// <summary>
         /// Runs the work on the UI thread and hands back its result.
         /// </summary>
+        protected AppActionResult OnUI(Func<AppActionResult> work)
+        {
+            return (AppActionResult)MainForm.Invoke(work);
+        }
+
         protected Task<AppActionResult> OnUIAsync(Func<AppActionResult> work)
         {
-            return Task.FromResult((AppActionResult)MainForm.Invoke(work));
+            return Task.FromResult(OnUI(work));
         }
     }
 }
