@@ -121,6 +121,7 @@ namespace IxnoNia
             vtk.SetMainMesh(draw.VtkMainMesh);
             vtk.ShowDrawData(e.FilePath);
             draw.SetVtkSettings(vtk);
+            vtk.PropertyControl.SelectedObject = vtk.VtkProerty;
         }
 
         /// <summary>
@@ -167,12 +168,17 @@ namespace IxnoNia
                 var args = new FormClosingEventArgs(CloseReason.UserClosing, false);
                 draw.UCDrawEdit_FormClosing(this, args);
                 e.Cancel = args.Cancel;
+                if (!e.Cancel)
+                {
+                    draw.SaveLayout();
+                }
             }
         }
 
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            foreach (UCDrawEdit draw in tabbedView1.Documents.Select(doc => doc.Control).OfType<UCDrawEdit>().ToList())
+            var draws = tabbedView1.Documents.Select(doc => doc.Control).OfType<UCDrawEdit>().ToList();
+            foreach (UCDrawEdit draw in draws)
             {
                 draw.UCDrawEdit_FormClosing(this, e);
                 if (e.Cancel)
@@ -180,6 +186,7 @@ namespace IxnoNia
                     return;
                 }
             }
+            draws.ForEach(draw => draw.SaveLayout());
         }
 
         private void btnNewFile_ItemClick(object sender, ItemClickEventArgs e)

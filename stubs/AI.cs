@@ -41,7 +41,7 @@ namespace AI.AgentIntegration
     {
         public AppActionType Action { get; set; }
 
-        public Dictionary<string, object> Parameters { get; set; }
+        public Dictionary<string, object> Parameters { get; set; } = new Dictionary<string, object>();
     }
 
     public class AppActionResult

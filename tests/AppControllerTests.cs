@@ -180,8 +180,7 @@ public class AppControllerTests
     {
         Ui.MainForm();
         Assert.StartsWith("未支持的操作类型", Execute((AppActionType)999).Message);
-        var result = AppController.Instance.ExecuteAsync(new AppAction { Action = AppActionType.SwitchTab }).Result;
-        Assert.StartsWith("执行异常", result.Message);
+        Assert.StartsWith("执行异常", Execute(AppActionType.SwitchTab, ("tab", null)).Message);
     });
 
     [Fact]

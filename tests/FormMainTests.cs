@@ -95,6 +95,9 @@ public class FormMainTests
         model.Input = "{\"Action\":\"SwitchTab\",\"Parameters\":{\"tab\":\"node\"}}";
         model.SendAsync().Wait();
         Assert.Equal("node", form.ActivateTab);
+        model.Input = "{\"Action\":\"SwitchTab\"}";
+        model.SendAsync().Wait();
+        Assert.Contains("缺少 'tab' 参数", model.Messages.Last().Text);
         model.Input = "{\"Action\":\"GetOpenTabs\"}";
         model.SendAsync().Wait();
         Assert.Contains("pattern", model.Messages.Last().Text);

@@ -206,15 +206,36 @@ public class UCDrawEditTests
         {
             UCDrawEdit draw = form.NewDrawing();
             draw.Field<Bar>("barCurveProcess").DockStyle = BarDockStyle.Top;
-            draw.SaveLayout();
+            form.CloseDocument(draw);
             UCDrawEdit next = form.OpenDrawing(Items.DrawingFile());
             Assert.Equal(BarDockStyle.Top, next.Field<Bar>("barCurveProcess").DockStyle);
             Assert.Equal(BarDockStyle.Left, next.Field<Bar>("barDrawerBase").DockStyle);
         }
         finally
         {
+            Ui.MainForm();
             File.Delete(Path.Combine(Application.StartupPath, "KevEditorLayout.xml"));
         }
+    });
+
+    [Fact]
+    public void ThreeDSettingsGridSendsAChangedRowToTheScene() => Ui.Run(() =>
+    {
+        UCDrawEdit draw = Ui.MainForm().OpenDrawing(Items.DrawingFile());
+        draw.ClickItem("barButtonItemShowVtk");
+        UCVtkEdit vtk = draw.VtkEdit;
+        IEnumerable<Control> Controls(Control control) => control.Controls.Cast<Control>().SelectMany(Controls).Prepend(control);
+        IEnumerable<GridItem> Rows(GridItem item) => item.GridItems.Cast<GridItem>().SelectMany(Rows).Prepend(item);
+        GridItem root = Controls(vtk.PropertyControl).OfType<PropertyGrid>().Single().SelectedGridItem;
+        while (root.Parent != null)
+        {
+            root = root.Parent;
+        }
+        Rows(root).Single(row => row.PropertyDescriptor?.Name == "ShowCoordinateGrid").Select();
+        // A double-click on a yes/no value turns it over, as on screen.
+        string calls = Ui.EngineCalls(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(Controls(vtk.PropertyControl).OfType<TextBox>().Single(), new object[] { EventArgs.Empty }));
+        Assert.Contains($"engine: KVDLN_ShowAxes({vtk.VtkVDLNHandle}, False)", calls);
     });
 
     [Fact]
