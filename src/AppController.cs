@@ -194,7 +194,10 @@ namespace IxnoNia
         protected async Task<AppActionResult> NavigateAsync(AppAction action)
         {
             var result = await navigationService.NavigateAsync(action);
-            UpdateState("Navigate");
+            if (result.Success)
+            {
+                UpdateState("Navigate");
+            }
             return result;
         }
 
@@ -219,7 +222,10 @@ namespace IxnoNia
         protected async Task<AppActionResult> NavigateForwardAsync(AppAction action)
         {
             var result = await navigationService.NavigateForwardAsync(action);
-            UpdateState("NavigateForward");
+            if (result.Success)
+            {
+                UpdateState("NavigateForward");
+            }
             return result;
         }
 
@@ -321,7 +327,10 @@ namespace IxnoNia
         protected async Task<AppActionResult> RefreshAsync(AppAction action)
         {
             var result = await navigationService.RefreshAsync(action);
-            UpdateState("Refresh");
+            if (result.Success)
+            {
+                UpdateState("Refresh");
+            }
             return result;
         }
 

@@ -43,6 +43,9 @@ namespace IxnoNia
             // The encoding is detected rather than assumed, so a file written in another encoding
             // still loads.
             UtfUnknown.DetectionResult result = UtfUnknown.CharsetDetector.DetectFromFile(strFile); 
+            // An empty file, or one whose encoding is not found, cannot be parsed.
+            if (result.Detected == null)
+                return false;
 
             using (StreamReader reader = new StreamReader(strFile,result.Detected.Encoding))
             {

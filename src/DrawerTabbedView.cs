@@ -147,8 +147,8 @@ namespace IxnoNia
         protected override void OnDocumentActivated(BaseDocument document)
         {
             // Checked before base activation. Listed types neither activate nor raise
-            // OtherDocumentActivated.
-            if (InvalidDocumentTypes.Contains(document.Control.GetType()))
+            // OtherDocumentActivated. A null document (no tab left) goes on to the null check below.
+            if (document != null && InvalidDocumentTypes.Contains(document.Control.GetType()))
             {
               return;
             }

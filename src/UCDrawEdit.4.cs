@@ -113,7 +113,8 @@ namespace IxnoNia
         /// </summary>
         private void btnPopOK_Click(object sender, EventArgs e)
         {
-            List<string> checkedFullPath = trvLayer.TraverseTreeView().Where(n => n.Checked).Select(n => n.FullPath).ToList();
+            // The root "图层" is not a layer: ticking it ticks every layer under it, and those are read.
+            List<string> checkedFullPath = trvLayer.TraverseTreeView().Where(n => n.Checked && n.FullPath != "图层").Select(n => n.FullPath).ToList();
             // With nothing selected and nothing checked, the popup just closes and no layer
             // property changes.
             if (trvLayer.SelectedNode == null && checkedFullPath.Count == 0)
@@ -137,7 +138,15 @@ namespace IxnoNia
             else
             {
                 // Single-layer types such as the contour layer take the selected node's full path.
-                strPath = trvLayer.SelectedNode.FullPath;
+                strPath = trvLayer.SelectedNode?.FullPath;
+            }
+
+            // Nothing read for this type (no layer ticked, or no node selected): the popup closes
+            // and no layer property changes.
+            if (string.IsNullOrEmpty(strPath))
+            {
+                ClosePopupMeshPack();
+                return;
             }
 
             SetPopupData(strPath);

@@ -313,8 +313,9 @@ namespace IxnoNia
                 {
                     btnAddMapLayer.DropDownControl.HidePopup();
                 }
-                // Unhooked first in the "无" branch and hooked here, so a handler can pile up when
-                // zoom levels are picked one after another.
+                // Unhooked before it is hooked, so one handler stays when zoom levels are picked
+                // one after another; the "无" branch unhooks it.
+                mainView.UpdateMapViewIndex -= updateMapViewIndex;
                 mainView.UpdateMapViewIndex += updateMapViewIndex;
                 // Every item other than "无" is a zoom number added by PopulateZoomLevels, so the
                 // conversion relies on the list holding only those.
@@ -333,6 +334,8 @@ namespace IxnoNia
         {
             // 清空之前的选项
             this.listBoxControl1.Items.Clear();
+            // "无" stays first, to switch the map layer off.
+            this.listBoxControl1.Items.Add("无");
             // 解绑事件，避免在清空和添加选项时触发事件
             listBoxControl1.SelectedIndexChanged -= ListBoxControl1_SelectedIndexChanged;
 

@@ -3071,6 +3071,7 @@ private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
 			// 
 			this.listBoxControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.listBoxControl1.Location = new System.Drawing.Point(0, 0);
+			this.listBoxControl1.Items.AddRange(new object[] { "无" });
 			this.listBoxControl1.Name = "listBoxControl1";
 			this.listBoxControl1.Size = new System.Drawing.Size(120, 240);
 			this.listBoxControl1.TabIndex = 0;
@@ -3398,9 +3399,9 @@ private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
 			} }
 		public DockPanel CreateMapPanel { get { return createMapPanel; } set {
 				createMapPanel = value; 
-				if (value != createMapPanel)
+				if (value != this.dcpCreate)
 				{
-					if (createMapPanel.Parent.Controls.Count == 1)
+					if (dcpCreate.Parent.Controls.Count == 1)
 					{
 						this.Controls.Remove(dcpCreate.Parent);
 					}

@@ -131,7 +131,7 @@ namespace IxnoNia
         public UCDrawEdit()
         {
             InitializeComponent();
-            // The list holds the integers 5 through 18 inclusive, 14 entries.
+            // After "无", the list holds the integers 5 through 18 inclusive, 14 entries.
             for (int i = 5; i <= 18; i++)
             {
                 listBoxControl1.Items.Add(i); 

@@ -1205,8 +1205,8 @@ namespace IxnoNia
         private void RefreshLayerPanel()
         {
             // Hiding and showing again makes the layer panel lay out anew. Before a scene has been
-            // shown, nothing happens.
-            if (bShownVtkForm)
+            // shown, or while the host has given no layer panel, nothing happens.
+            if (bShownVtkForm && LayerPanel != null)
             {
                 this.LayerPanel?.SuspendLayout();
                 LayerPanel.Visibility = DockVisibility.Hidden;
@@ -1238,9 +1238,8 @@ namespace IxnoNia
 
         public bool TraversalNode(TreeListNode node)
         {
-            // Shows the first data found: the node's own Data, otherwise its first child's. Only
-            // the first child is examined, with recursion into it when its Data is zero. A
-            // childless node without data gives false.
+            // Shows the first data found: the node's own Data, otherwise the first child subtree
+            // that holds data, in order. A node with no data in its whole subtree gives false.
             VtkTreeListNodeData vnd = (VtkTreeListNodeData)treeListLayer.GetDataRecordByNode(node);
             if (vnd.Data != IntPtr.Zero)
             {
@@ -1257,8 +1256,8 @@ namespace IxnoNia
                         GeoSigmaLib.KVDLN_ShowData(VtkVDLNHandle, nvnd.Data);
                         return true;
                     }
-                    else
-                        return TraversalNode(nd);
+                    else if (TraversalNode(nd))
+                        return true;
                 }
                 return false;
             }
@@ -1362,6 +1361,7 @@ namespace IxnoNia
                 }
                 isExport = true;
             }
+            frmImageExport.Dispose();
             if (isExport)
             {
                 splashScreenManager1.ShowWaitForm();
@@ -1643,6 +1643,9 @@ namespace IxnoNia
 
                 Color WellColumnNameColor = VtkProerty.WellColumnNameColor;
                 GeoSigmaLib.KVDLN_SetWellColumnNameColor(VtkVDLNHandle, WellColumnNameColor.R, WellColumnNameColor.G, WellColumnNameColor.B, WellColumnNameColor.A);
+
+                Color WellColumnColor = VtkProerty.WellColumnColor;
+                GeoSigmaLib.KVDLN_SetWellColumnColor(VtkVDLNHandle, WellColumnColor.R, WellColumnColor.G, WellColumnColor.B, WellColumnColor.A);
 
                 // Well type colours go last, with a single update call.
                 UpdateWellTypeColor();

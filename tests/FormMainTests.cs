@@ -53,6 +53,9 @@ public class FormMainTests
         Assert.Same(vtk, draw.VtkEdit);
         Assert.Same(draw, vtk.DrawEdit);
         Assert.Equal("二维图层", vtk.LayerControl.Nodes[0].GetDisplayText(0));
+        form.TabbedView1.Controller.Activate(form.FindDocument(draw));
+        form.TabbedView1.Controller.Activate(form.FindDocument(vtk));
+        Assert.True(vtk.barLayerOp.Visible);
         form.CloseDocument(draw);
         Assert.Empty(form.TabbedView1.Documents);
     });

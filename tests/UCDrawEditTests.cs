@@ -149,17 +149,52 @@ public class UCDrawEditTests
         Assert.Equal("井位", draw.DrawerView.FaultLayer);
         Assert.Contains("engine: ToolGridEnablePack(True)", calls);
         Assert.Equal("等值线", draw.GridContourLayer);
+        // In a multi-layer tree the root ticks every layer under it; with nothing ticked the layer stays.
+        PickLayer(draw, "bdiGridFaultLayer", "图层", "btnPopOK", check: true);
+        Assert.Equal("井位", draw.GridFaultLayer);
+        PickLayer(draw, "bdiGridFaultLayer", "井位", "btnPopOK", check: true);
+        Assert.Equal("井位", draw.GridFaultLayer);
     });
 
-    // Opens the layer item's editor as a click on it does, picks the layer in the popup's tree and presses the button.
-    private static void PickLayer(UCDrawEdit draw, string item, string layer, string button)
+    // Opens the layer item's editor as a click on it does, picks the layer in the popup's tree (and toggles its tick) and presses the button.
+    private static void PickLayer(UCDrawEdit draw, string item, string layer, string button, bool check = false)
     {
         typeof(BarEditItem).GetMethod("OpenEditor", BindingFlags.Instance | BindingFlags.NonPublic)
             .Invoke(draw.ribbonMain.Item(item), new object[] { Point.Empty });
         var tree = draw.Field<TreeView>("trvLayer");
-        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(node => node.Nodes.Cast<TreeNode>()).FirstOrDefault(node => node.Text == layer);
+        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(node => node.Nodes.Cast<TreeNode>().Prepend(node)).FirstOrDefault(node => node.Text == layer);
+        if (check)
+        {
+            tree.SelectedNode.Checked = !tree.SelectedNode.Checked;
+        }
         draw.Field<Button>(button).PerformClick();
     }
+
+    [Fact]
+    public void SatelliteMapLayerIsAddedAtAChosenZoomAndSwitchedOff() => Ui.Run(() =>
+    {
+        string config = Path.Combine(Application.StartupPath, "mapConfig.json");
+        File.WriteAllText(config, "[{\"Key\":\"K1\",\"Url\":\"http://tiles/{tk}\",\"DbFileName\":\"tiles.db\",\"Crs\":\"gcj02\",\"MaxZoom\":8}]");
+        try
+        {
+            UCDrawEdit draw = Ui.MainForm().OpenDrawing(Items.DrawingFile());
+            Items.FillDialog(dialog =>
+            {
+                dialog.Controls.OfType<ListBox>().Single().SelectedIndex = 0;
+                dialog.DialogResult = DialogResult.OK;
+            });
+            draw.ClickItem("btnAddMapLayer");
+            Assert.Equal("http://tiles/K1", draw.DrawerView.ViewControl.Geo.MapUrlString);
+            var zooms = draw.Field<ListBox>("listBoxControl1");
+            Assert.Equal(new object[] { "无", 5, 6, 7, 8 }, zooms.Items.Cast<object>());
+            Assert.Contains("engine: AddMapViewLayer(7)", Ui.EngineCalls(() => zooms.SelectedItem = 7));
+            Assert.Contains("engine: SetMapViewState(False)", Ui.EngineCalls(() => zooms.SelectedItem = "无"));
+        }
+        finally
+        {
+            File.Delete(config);
+        }
+    });
 
     [Fact]
     public void PanelCheckItemsShowAndHideThePanels() => Ui.Run(() =>
@@ -273,6 +308,9 @@ public class UCDrawEditTests
             });
             Assert.False(draw.Field<System.Diagnostics.Process>("gisProcess").HasExited);
             Assert.Contains($"engine: SendDataGIS({draw.FileFullName})", calls);
+            // An empty menu file gives no menu.
+            File.WriteAllText(menu, "");
+            Assert.DoesNotContain(Ui.MainForm().NewDrawing().ribbonMain.Items.Cast<BarItem>(), item => item.Name == "倍增");
         }
         finally
         {
